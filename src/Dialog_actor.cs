@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Dialog_actor : MonoBehaviour
+{
+    public Animator body;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class player_bh : MonoBehaviour
+{
+    public GameObject camera_properties;
+}
