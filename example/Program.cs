@@ -27,9 +27,12 @@ public static class Program
             {
                 Console.WriteLine("(the conversation is over: an empty line talks again)");
             }
-            for (int i = 0; root.current_dialog_tree != null && i < options.Count; i++)
+            else
             {
-                Console.WriteLine((i + 1) + ". " + options[i].title);
+                for (int i = 0; i < options.Count; i++)
+                {
+                    Console.WriteLine((i + 1) + ". " + options[i].title);
+                }
             }
             string choice = Console.ReadLine();
             if (choice == null)
