@@ -74,7 +74,7 @@ namespace UnityEngine
         // calls the method on every script of the object, private ones and those of a base class included
         public void SendMessage(string methodName)
         {
-            foreach (Component component in components.ToArray())
+            foreach (Component component in components)
             {
                 for (Type type = component.GetType(); type != null; type = type.BaseType)
                 {
@@ -151,7 +151,7 @@ namespace UnityEngine
         {
             Vector2 to_target = target - current;
             float distance = to_target.magnitude;
-            if (distance <= maxDistanceDelta || distance == 0)
+            if (distance <= maxDistanceDelta)
             {
                 return target;
             }
