@@ -2,9 +2,9 @@ using UnityEngine;
 
 public class demons_front_castle_dialogtree : Dialog_tree
 {
-    string b1 = "b1";
-    string d1 = "d1";
-    string d2 = "d2";
+    string branch_b1 = "b1";
+    string branch_d1 = "d1";
+    string branch_d2 = "d2";
     public demons_front_castle_dialogtree()
     : base()
     {
@@ -23,16 +23,16 @@ public class demons_front_castle_dialogtree : Dialog_tree
         base.check_branches_events();
         if (root.get_event("tdemonsfc_b_1"))
         {
-            set_branch(b1, true);
+            set_branch(branch_b1, true);
         }
 
         if (root.get_event("tdemonsfc_d1_1"))
         {
-            set_branch(d2, true);
+            set_branch(branch_d2, true);
         }
         else if (root.get_event("tdemonsfc_d_1"))
         {
-            set_branch(d1, true);
+            set_branch(branch_d1, true);
         }
     }
 
@@ -53,7 +53,7 @@ public class demons_front_castle_dialogtree : Dialog_tree
         selected_item.event_name = "cidgstuff";
 		items.Add(selected_item);
 
-        selected_item = new Dialog_item("tdemonsfc_b1_", 1, 14,"none", "none", "none", b1);
+        selected_item = new Dialog_item("tdemonsfc_b1_", 1, 14,"none", "none", "none", branch_b1);
         items.Add(selected_item);
 
         selected_item = new Dialog_item("tdemonsfc_c_", 1, 5);
@@ -63,11 +63,11 @@ public class demons_front_castle_dialogtree : Dialog_tree
         selected_item.disapear_after_dialog();
         items.Add(selected_item);
 
-        selected_item = new Dialog_item("tdemonsfc_d1_", 1, 6,"none", "none", "none", d1);
+        selected_item = new Dialog_item("tdemonsfc_d1_", 1, 6,"none", "none", "none", branch_d1);
         selected_item.disapear_after_dialog();
         items.Add(selected_item);
 
-        selected_item = new Dialog_item("tdemonsfc_d2_", 1, 7, "none", "none", "none", d2);
+        selected_item = new Dialog_item("tdemonsfc_d2_", 1, 7, "none", "none", "none", branch_d2);
         items.Add(selected_item);
 
         selected_item = new Dialog_item("tdemonsfc_exit_", 1, 4,"none", final_level, "none","none");
