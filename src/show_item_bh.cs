@@ -68,7 +68,7 @@ public class show_item_bh : MonoBehaviour
         {
             soft_speed = ((Vector2)transform.localPosition - target_posi).magnitude * move_speed;
             target_posi = root.inventory.show_item_position.transform.position;
-            transform.localPosition = Vector2.MoveTowards((Vector2)transform.localPosition, target_posi, Time.deltaTime * soft_speed);
+            transform.localPosition = Vector2.MoveTowards(transform.localPosition, target_posi, Time.deltaTime * soft_speed);
         }
         else
         {
