@@ -229,11 +229,3 @@ namespace UnityEngine
         }
     }
 }
-
-namespace UnityEngine.UI
-{
-    // named by show_item_bh's using; it takes nothing from here
-    class Graphic
-    {
-    }
-}
